@@ -1,0 +1,19 @@
+using TorroNo.Data;
+using TorroNo.Interfaces;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+
+namespace TorroNo.Controllers
+{
+    [Route("api/[controller]")]
+    [ApiController]
+    public partial class CommunityController : ControllerBase
+    {
+        [HttpGet]
+        public async Task<IActionResult> Get()
+        {
+            var response = await _communityService.GetCommunity();
+            return Ok(response);
+        }
+    }
+}

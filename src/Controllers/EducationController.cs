@@ -1,0 +1,36 @@
+using TorroNo.Controllers;
+using TorroNo.Interfaces;
+using TorroNo.Requests;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using System;
+using System.Threading.Tasks;
+
+namespace TorroNo.Controllers
+{
+    [Authorize]
+    [Route("api/[controller]")]
+    [ApiController]
+    public partial class EducationController : BaseApiController
+    {
+        public EducationController(IEducationService educationService)
+        {
+            _educationService = educationService;
+        }
+
+        [HttpGet]
+        public async Task<IActionResult> Get()
+        {
+            var response = await _educationService.GetUserEducation(UserID);
+            return Ok(response);
+        }
+
+        [HttpPut("{educaionId}")]
+        public async Task<IActionResult> Put(int educaionId)
+        {
+            var response = await _educationService.PutEducation(UserID, educaionId);
+            return Ok(response);
+        }
+    }
+}

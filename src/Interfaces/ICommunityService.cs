@@ -1,0 +1,9 @@
+using TorroNo.Responses;
+
+namespace TorroNo.Interfaces
+{
+    public interface ICommunityService
+    {
+        Task<GetResponse> GetCommunity();
+    }
+}

@@ -1,0 +1,10 @@
+using TorroNo.Responses;
+
+namespace TorroNo.Interfaces
+{
+    public interface IDashboardService
+    {
+        Task<GetDashboardResponse> GetDashboard(int userId);
+        Task<PutDashboardResponse> PutDashboard(int userId, string service);
+    }
+}
