@@ -11,6 +11,9 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class AuthController : BaseApiController
     {
+        private readonly IUserService _userService;
+        private readonly ITokenService _tokenService;
+
         public AuthController(IUserService userService, ITokenService tokenService)
         {
             _userService = userService;
@@ -21,7 +24,7 @@ namespace TorroNo.Controllers
         [Route("login")]
         public async Task<IActionResult> Login(LoginRequest loginRequest)
         {
-            var response = await _userService.Login(loginRequest.username, loginRequest.password);
+            var response = await _userService.LoginAsync(loginRequest);
 
             if (response == null)
             {
@@ -35,11 +38,12 @@ namespace TorroNo.Controllers
         [Route("refresh_token")]
         public async Task<IActionResult> RefreshToken(RefreshTokenRequest refreshTokenRequest)
         {
-            var result = await _tokenService.GenerateTokenFromRefreshToken(refreshTokenRequest);
+            var result = await _tokenService.ValidateRefreshTokenAsync(refreshTokenRequest);
 
-            if (result is object authenticatedUserDto)
+            if (result.Success)
             {
-                return Ok(authenticatedUserDto);
+                var tokens = await _tokenService.GenerateTokensAsync(result.UserId);
+                return Ok(new TokenResponse { AccessToken = tokens.Item1, RefreshToken = tokens.Item2 });
             }
 
             // Cannot generate token from refreshToken
@@ -50,7 +54,7 @@ namespace TorroNo.Controllers
         [Route("register")]
         public async Task<IActionResult> Signup(SignUpRequest signupRequest)
         {
-            var response = await _userService.Signup(signupRequest);
+            var response = await _userService.SignupAsync(signupRequest);
 
             return Ok(response);
         }
@@ -60,7 +64,7 @@ namespace TorroNo.Controllers
         [Route("logout")]
         public async Task<IActionResult> Logout()
         {
-            await _userService.Logout(UserID);
+            await _userService.LogoutAsync(UserID);
 
             return Ok();
         }

@@ -9,6 +9,13 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class CommunityController : ControllerBase
     {
+        private readonly ICommunityService _communityService;
+
+        public CommunityController(ICommunityService communityService)
+        {
+            _communityService = communityService;
+        }
+
         [HttpGet]
         public async Task<IActionResult> Get()
         {

@@ -14,6 +14,9 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class DashboardController : BaseApiController
     {
+        private readonly DataContext _context;
+        private readonly IDashboardService _dashboardService;
+
         public DashboardController(DataContext context, IDashboardService dashboardService)
         {
             _context = context;

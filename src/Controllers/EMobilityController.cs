@@ -15,6 +15,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class EMobilityController : BaseApiController
     {
+        private readonly IEMobilityInterface _emobilityService;
+
         public EMobilityController(IEMobilityInterface emobilityService)
         {
             _emobilityService = emobilityService;
@@ -23,7 +25,7 @@ namespace TorroNo.Controllers
         [HttpGet]
         public async Task<IActionResult> Get(int id)
         {
-            var response = await _emobilityService.GetUserEMobilityInfo(UserID, id);
+            var response = await _emobilityService.GetUserEMobility(UserID);
             return Ok(response);
         }
 
@@ -31,7 +33,7 @@ namespace TorroNo.Controllers
         [HttpPut("{emobilityId}")]
         public async Task<IActionResult> Put(int emobilityId)
         {
-            var response = await _emobilityService.PutEMobilityInfo(UserID, emobilityId);
+            var response = await _emobilityService.PutEMobility(emobilityId, UserID);
             return Ok(response);
         }
     }

@@ -14,6 +14,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class EducationController : BaseApiController
     {
+        private readonly IEducationService _educationService;
+
         public EducationController(IEducationService educationService)
         {
             _educationService = educationService;
@@ -22,7 +24,7 @@ namespace TorroNo.Controllers
         [HttpGet]
         public async Task<IActionResult> Get()
         {
-            var response = await _educationService.GetUserEducation(UserID);
+            var response = await _educationService.GetEducation(UserID);
             return Ok(response);
         }
 

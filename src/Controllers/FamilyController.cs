@@ -12,6 +12,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class FamilyController : BaseApiController
     {
+        private readonly IFamilyService _familyService;
+
         public FamilyController(IFamilyService familyService)
         {
             _familyService = familyService;
@@ -20,7 +22,7 @@ namespace TorroNo.Controllers
         [HttpGet]
         public async Task<IActionResult> Get()
         {
-            var response = await _familyService.GetUserFamily(UserID);
+            var response = await _familyService.GetFamily();
             return Ok(response);
         }
     }

@@ -10,6 +10,13 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class FenmebexUserController : ControllerBase
     {
+        private readonly DataContext _context;
+
+        public FenmebexUserController(DataContext context)
+        {
+            _context = context;
+        }
+
         [HttpGet]
         public async Task<ActionResult<List<FenmebexUser>>> GetFenmebexUser()
         {

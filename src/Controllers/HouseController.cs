@@ -12,6 +12,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class HouseController : BaseApiController
     {
+        private readonly IHouseService _houseService;
+
         public HouseController(IHouseService houseService)
         {
             _houseService = houseService;
@@ -20,7 +22,7 @@ namespace TorroNo.Controllers
         [HttpGet]
         public async Task<IActionResult> Get()
         {
-            var response = await _houseService.GetUserHouse(UserID);
+            var response = await _houseService.GetHouse();
             return Ok(response);
         }
     }

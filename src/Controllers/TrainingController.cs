@@ -13,6 +13,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class TrainingController : BaseApiController
     {
+        private readonly ITrainingService _trainingService;
+
         public TrainingController(ITrainingService trainingService)
         {
             _trainingService = trainingService;
@@ -21,7 +23,7 @@ namespace TorroNo.Controllers
         [HttpGet]
         public async Task<IActionResult> Get()
         {
-            var response = await _trainingService.GetUserTraining(UserID);
+            var response = await _trainingService.GetTraining(UserID);
             return Ok(response);
         }
 

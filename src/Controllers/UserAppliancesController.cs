@@ -1,4 +1,5 @@
 using TorroNo.Interfaces;
+using TorroNo.Models;
 using TorroNo.Requests;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
@@ -13,6 +14,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class UserAppliancesController : BaseApiController
     {
+        private readonly IUserAppliancesService _userappliancesService;
+
         public UserAppliancesController(IUserAppliancesService userappliancesService)
         {
             _userappliancesService = userappliancesService;
@@ -28,15 +31,20 @@ namespace TorroNo.Controllers
         [HttpPost]
         public async Task<IActionResult> Post(AppliancesRequest appRequest)
         {
-            await _userappliancesService.AddUserAppliance(UserID, appRequest.ApplianceID, appRequest.Quantity, appRequest.ApplianceType);
-
-            return Ok();
+            var response = await _userappliancesService.PostUserAppliances(new UserAppliance
+            {
+                UserId = UserID,
+                ApplianceID = appRequest.ApplianceID,
+                Quantity = appRequest.Quantity,
+                ApplianceType = appRequest.ApplianceType
+            });
+            return Ok(response);
         }
 
         [HttpPut("{appId}")]
         public async Task<IActionResult> Put(int appId)
         {
-            var response = await _userappliancesService.PutUserAppliance(UserID, appId);
+            var response = await _userappliancesService.PutAppliance(appId, UserID);
             return Ok(response);
         }
     }

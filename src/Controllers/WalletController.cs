@@ -1,5 +1,6 @@
 using TorroNo.Interfaces;
 using TorroNo.Responses;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using System;
@@ -11,6 +12,8 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class WalletController : BaseApiController
     {
+        private readonly IWalletService _walletService;
+
         public WalletController(IWalletService walletService)
         {
             _walletService = walletService;
@@ -19,6 +22,14 @@ namespace TorroNo.Controllers
         public async Task<IActionResult> Get()
         {
             var response = await _walletService.GetWallet(UserID);
+            return Ok(response);
+        }
+
+        [Authorize]
+        [HttpPut("{attr}")]
+        public async Task<IActionResult> Put(string attr)
+        {
+            var response = await _walletService.PutWallet(UserID, attr);
             return Ok(response);
         }
     }

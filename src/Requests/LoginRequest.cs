@@ -1,0 +1,8 @@
+namespace TorroNo.Requests
+{
+    public class LoginRequest
+    {
+        public string username { get; set; }
+        public string password { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorroNo.Requests
+{
+    public class RefreshTokenRequest
+    {
+        public string RefreshToken { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorroNo.Responses
+{
+    public class GetDashboardResponse
+    {
+        public List<string> Services { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorroNo.Responses
+{
+    public class GetResponse : BaseResponse
+    {
+        public object Data { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TorroNo.Responses
+{
+    public class SignUpResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorroNo.Responses
+{
+    public class ValidateRefreshTokenResponse : BaseResponse
+    {
+        public int UserId { get; set; }
+    }
+}
