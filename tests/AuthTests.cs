@@ -18,7 +18,7 @@ namespace TorroNo.Tests
         [Fact]
         public async Task RegisterThenLoginByUsernameOrEmail()
         {
-            var client = _factory.CreateClient();
+            var (client, _) = await _factory.SignIn("amy");
             var register = await client.PostAsJsonAsync("api/auth/register",
                 new { username = "ann", emailAddress = "ann@example.org", password = "pw-ann" });
             var again = await client.PostAsJsonAsync("api/auth/register",
@@ -77,7 +77,7 @@ namespace TorroNo.Tests
         [Fact]
         public async Task FenmebexUserCreateFindUpdateAndDelete()
         {
-            var client = _factory.CreateClient();
+            var (client, _) = await _factory.SignIn("fay");
             var created = await client.PostAsJsonAsync("api/fenmebexuser",
                 new FenmebexUser { Username = "eve", EmailAddress = "eve@example.org", AccountType = "Fenmebex" });
             var user = (await created.Content.ReadFromJsonAsync<List<FenmebexUser>>()).Single(u => u.Username == "eve");
@@ -97,7 +97,8 @@ namespace TorroNo.Tests
         [Fact]
         public async Task FenmebexUserFindSkipsOtherAccountTypesAndDeleteOfMissingIdGets400()
         {
-            var client = _factory.CreateClient();
+            var (client, _) = await _factory.SignIn("hal");
+            Assert.Equal(HttpStatusCode.Unauthorized, (await _factory.CreateClient().GetAsync("api/fenmebexuser")).StatusCode);
             await client.PostAsJsonAsync("api/fenmebexuser", new FenmebexUser { Username = "gus", AccountType = "Other" });
 
             Assert.Equal(HttpStatusCode.NoContent, (await client.GetAsync("api/fenmebexuser/gus")).StatusCode);

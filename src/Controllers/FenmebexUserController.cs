@@ -1,5 +1,6 @@
 using TorroNo.Data;
 using TorroNo.Models;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -8,6 +9,7 @@ namespace TorroNo.Controllers
 {
     [Route("api/[controller]")]
     [ApiController]
+    [Authorize]
     public partial class FenmebexUserController : ControllerBase
     {
         private readonly DataContext _context;
