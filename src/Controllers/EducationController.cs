@@ -28,10 +28,10 @@ namespace TorroNo.Controllers
             return Ok(response);
         }
 
-        [HttpPut("{educaionId}")]
-        public async Task<IActionResult> Put(int educaionId)
+        [HttpPut("{educationId}")]
+        public async Task<IActionResult> Put(int educationId)
         {
-            var response = await _educationService.PutEducation(UserID, educaionId);
+            var response = await _educationService.PutEducation(UserID, educationId);
             return Ok(response);
         }
     }
