@@ -14,24 +14,24 @@ namespace TorroNo.Controllers
     [ApiController]
     public partial class UserAppliancesController : BaseApiController
     {
-        private readonly IUserAppliancesService _userappliancesService;
+        private readonly IUserAppliancesService _userAppliancesService;
 
-        public UserAppliancesController(IUserAppliancesService userappliancesService)
+        public UserAppliancesController(IUserAppliancesService userAppliancesService)
         {
-            _userappliancesService = userappliancesService;
+            _userAppliancesService = userAppliancesService;
         }
 
         [HttpGet]
         public async Task<IActionResult> Get()
         {
-            var response = await _userappliancesService.GetUserAppliances(UserID);
+            var response = await _userAppliancesService.GetUserAppliances(UserID);
             return Ok(response);
         }
 
         [HttpPost]
         public async Task<IActionResult> Post(AppliancesRequest appRequest)
         {
-            var response = await _userappliancesService.PostUserAppliances(new UserAppliance
+            var response = await _userAppliancesService.PostUserAppliances(new UserAppliance
             {
                 UserId = UserID,
                 ApplianceID = appRequest.ApplianceID,
@@ -44,7 +44,7 @@ namespace TorroNo.Controllers
         [HttpPut("{appId}")]
         public async Task<IActionResult> Put(int appId)
         {
-            var response = await _userappliancesService.PutAppliance(appId, UserID);
+            var response = await _userAppliancesService.PutAppliance(appId, UserID);
             return Ok(response);
         }
     }
