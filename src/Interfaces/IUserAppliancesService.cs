@@ -10,7 +10,7 @@ namespace TorroNo.Interfaces
     public interface IUserAppliancesService
     {
         Task<GetAppliancesResponse> GetUserAppliances(int userId);
-        Task<PostUserAppliancesResponse> PostUserAppliances(UserAppliance UserAppliance);
+        Task<PostUserAppliancesResponse> PostUserAppliances(UserAppliance userAppliance);
         Task<PutResponse> PutAppliance(int appId, int userId);
     }
 }

@@ -10,6 +10,6 @@ namespace TorroNo.Interfaces
     public interface IWalletService
     {
          Task<GetResponse> GetWallet(int userId);
-        Task<PutResponse> PutWallet(int userId, string Attr);
+        Task<PutResponse> PutWallet(int userId, string attr);
     }
 }

@@ -20,9 +20,9 @@ namespace TorroNo.Services
             Appliances = await _context.UserAppliances.Where(a => a.UserId == userId).ToListAsync()
         };
 
-        public async Task<PostUserAppliancesResponse> PostUserAppliances(UserAppliance UserAppliance)
+        public async Task<PostUserAppliancesResponse> PostUserAppliances(UserAppliance userAppliance)
         {
-            _context.UserAppliances.Add(UserAppliance);
+            _context.UserAppliances.Add(userAppliance);
             await _context.SaveChangesAsync();
             return new PostUserAppliancesResponse { Success = true };
         }

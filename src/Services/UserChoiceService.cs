@@ -21,7 +21,7 @@ namespace TorroNo.Services
         public Task<GetResponse> GetUserEMobility(int userId) => Get(userId, u => u.EMobilityId);
         public Task<PutResponse> PutEMobility(int eMobilityId, int userId) => Put(userId, u => u.EMobilityId = eMobilityId);
         public Task<GetResponse> GetWallet(int userId) => Get(userId, u => u.Wallet);
-        public Task<PutResponse> PutWallet(int userId, string Attr) => Put(userId, u => u.Wallet = Attr);
+        public Task<PutResponse> PutWallet(int userId, string attr) => Put(userId, u => u.Wallet = attr);
 
         private async Task<GetResponse> Get(int userId, Func<FenmebexUser, object> choice) =>
             new GetResponse { Success = true, Data = choice(await _context.FenmebexUsers.FindAsync(userId)) };
