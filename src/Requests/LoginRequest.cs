@@ -2,7 +2,7 @@ namespace TorroNo.Requests
 {
     public class LoginRequest
     {
-        public string username { get; set; }
-        public string password { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
     }
 }

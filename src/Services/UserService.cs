@@ -23,10 +23,10 @@ namespace TorroNo.Services
         public async Task<TokenResponse> LoginAsync(LoginRequest loginRequest)
         {
             var user = await _context.FenmebexUsers
-                .FirstOrDefaultAsync(i => i.Username == loginRequest.username || i.EmailAddress == loginRequest.username);
+                .FirstOrDefaultAsync(i => i.Username == loginRequest.Username || i.EmailAddress == loginRequest.Username);
 
             if (user?.PasswordHash == null
-                || _passwordHasher.VerifyHashedPassword(user, user.PasswordHash, loginRequest.password) == PasswordVerificationResult.Failed)
+                || _passwordHasher.VerifyHashedPassword(user, user.PasswordHash, loginRequest.Password) == PasswordVerificationResult.Failed)
             {
                 return null;
             }
